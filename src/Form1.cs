@@ -74,9 +74,8 @@ namespace hiragana_edit
 				hiraganaButtons[i].FlatStyle=FlatStyle.Popup;
 				hiraganaButtons[i].BackColor=Color.Transparent;
 				hiraganaButtons[i].ForeColor=Color.White;
-				// The font is half the shorter side. When width equals height, neither branch runs
-				// and the default font stays.
-				if(hiraganaButtons[i].Height<hiraganaButtons[i].Width)
+				// The font is half the shorter side; a square key takes half its side.
+				if(hiraganaButtons[i].Height<=hiraganaButtons[i].Width)
 				{
 					hiraganaButtons[i].Font=new Font("",hiraganaButtons[i].Size.Height/2);
 				}
@@ -117,7 +116,7 @@ namespace hiragana_edit
 				hiraganaButtons[i].Size=new Size(w,h);
 				hiraganaButtons[i].Left=ClientSize.Width-x*w; 
 				hiraganaButtons[i].Top=y*h;
-				if(hiraganaButtons[i].Height<hiraganaButtons[i].Width)
+				if(hiraganaButtons[i].Height<=hiraganaButtons[i].Width)
 				{
 					hiraganaButtons[i].Font=new Font("",font_h);
 				}
@@ -216,7 +215,11 @@ namespace hiragana_edit
 
 		private void Form1_Resize(object sender, System.EventArgs e)
 		{
-			narabi_tate();
+			// Auto-scaling raises Resize inside InitializeComponent, before button_tate makes the keys.
+			if(hiraganaButtons!=null)
+			{
+				narabi_tate();
+			}
 		}
 
 	}
