@@ -100,8 +100,9 @@ namespace hiragana_edit
 			int font_w=w/2;
 			w=ClientSize.Width/17;
 			h=ClientSize.Height/6;
-			font_h=h/2;
-			font_w=w/2;
+			// A font needs a size above 0, so a very low or narrow window keeps size 1.
+			font_h=Math.Max(h/2,1);
+			font_w=Math.Max(w/2,1);
 
 			for(int i=0;i<85;i++)
 			{
@@ -145,6 +146,7 @@ namespace hiragana_edit
 			Form2 f2=new Form2(this);
 			f2.ShowDialog();
 			mozi=f2.mozi;
+			f2.Dispose();
 			hiraganaButtons[System.Convert.ToInt32(((Button)sender).Name)].Text=mozi;
 			this.buttontxt[System.Convert.ToInt32(((Button)sender).Name)]=mozi;
 		}

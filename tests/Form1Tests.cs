@@ -116,6 +116,11 @@ namespace hiragana_edit
 				Application.DoEvents();
 				Assert.Equal(new Rectangle(17*30-30,50,30,50),f.Controls["1"].Bounds);
 				Assert.Equal(15f,f.Controls["1"].Font.Size);
+
+				// Too low for a key font of half its height: the font stays at 1.
+				f.ClientSize=new Size(17*30,1);
+				Application.DoEvents();
+				Assert.Equal(1f,f.Controls["1"].Font.Size);
 			}
 		}
 
