@@ -51,8 +51,6 @@ namespace hiragana_edit
 
 			int w=ClientSize.Width/17;
 			int h=ClientSize.Height/6;
-			int font_h=h/2;
-			int font_w=w/2;
 
 			for(int i=0;i<85;i++)
 			{
