@@ -94,13 +94,9 @@ namespace hiragana_edit
 
 			int w=ClientSize.Width/17;
 			int h=ClientSize.Height/6;
-			int font_h=h/2;
-			int font_w=w/2;
-			w=ClientSize.Width/17;
-			h=ClientSize.Height/6;
 			// A font needs a size above 0, so a very low or narrow window keeps size 1.
-			font_h=Math.Max(h/2,1);
-			font_w=Math.Max(w/2,1);
+			int font_h=Math.Max(h/2,1);
+			int font_w=Math.Max(w/2,1);
 
 			for(int i=0;i<85;i++)
 			{
